@@ -1,0 +1,7 @@
+namespace Contracts.Service
+{
+    public interface ILogging
+    {
+        void Log(string message);
+    }
+}
